@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+
+	[Serializable]
+	public enum ControlState
+	{
+		WaitingForFirstTouch,
+		WaitingForSecondTouch,
+		MovingCharacter,
+		WaitingForMovement,
+		ZoomingCamera,
+		RotatingCamera,
+		WaitingForNoFingers,
+	}
+	
+	[Serializable]
+	public enum ConstraintAxis
+	{
+		X,
+		Y,
+		Z,
+	}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+[System.Serializable]
+public class arm_li : MonoBehaviour
+{
+
+	public arm_li() {}
+
+	public virtual void Start () 
+	{
+	
+	}
+	
+	public virtual void Update () 
+	{
+	
+	}
+			
+
+	/// <summary>
+	/// Runs on every frame the pointer rests on this object's collider.
+	/// </summary>
+	public virtual void OnMouseOver ()
+	{
+		// Plays the arm_li2 clip on this object's own Animation component.
+		animation.Play("arm_li2");
+	}
+		public virtual void Main () {}
+}

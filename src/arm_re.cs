@@ -1,0 +1,28 @@
+using UnityEngine;
+
+[System.Serializable]
+public class arm_re : MonoBehaviour
+{
+
+	public arm_re() {}
+
+	public virtual void Start () 
+	{	
+	}
+	
+	public virtual void Update () 
+	{
+	
+	}
+			
+
+	/// <summary>
+	/// Runs on every frame the pointer rests on this object's collider.
+	/// </summary>
+	public virtual void OnMouseOver ()
+	{
+		// Plays the arm_re2 clip on this object's own Animation component.
+		animation.Play("arm_re2");
+	}
+		public virtual void Main () {}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+[System.Serializable]
+public class cam : MonoBehaviour
+{
+	public GameObject cj ;
+
+	public cam() {}
+
+	
+				
+	/// <summary>
+	/// The click is taken here, but the clip plays on cj, not on this object.
+	/// </summary>
+	public virtual void OnMouseDown ()
+	{
+		cj.animation.Play("camanim");
+	}
+		public virtual void Main () {}
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+[System.Serializable]
+public class eye_li : MonoBehaviour
+{
+
+	public eye_li() {}
+
+	public virtual void Start () 
+	{
+	
+	}
+	
+	public virtual void Update () 
+	{
+	
+	}
+			
+
+	public virtual void OnMouseOver ()
+	{
+		animation.Play("eye_li");
+	}
+		public virtual void Main () {}
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+[System.Serializable]
+public class eye_re : MonoBehaviour
+{
+
+	public eye_re() {}
+
+	public virtual void Start () 
+	{
+	
+	}
+	
+	public virtual void Update () 
+	{
+	
+	}
+			
+
+	public virtual void OnMouseOver ()
+	{
+		animation.Play("eye_re");
+	}
+		public virtual void Main () {}
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+[System.Serializable]
+public class handC : MonoBehaviour
+{
+	public GameObject schluessel;
+
+	public handC() {}
+
+	public virtual void Start () 
+	{
+	}
+	
+	public virtual void Update () 
+	{
+	}
+			
+
+	public virtual void OnTriggerEnter (Collider collisionInfo)
+	{
+		 // Only an object named exactly CubeminiB starts the s1 clip on schluessel.
+		 if (collisionInfo.gameObject.name== "CubeminiB")  
+		 	
+			{ 
+				schluessel.animation.Play("s1");
+				this.enabled =false;
+			}
+	}
+		public virtual void Main () {}
+}

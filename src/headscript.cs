@@ -1,0 +1,30 @@
+using UnityEngine;
+
+[System.Serializable]
+public class headscript : MonoBehaviour
+{
+	public headscript() {}
+
+
+	public virtual void Start () 
+	{
+	
+	}
+	
+	public virtual void Update () 
+	{
+	
+	}
+			
+
+	
+	/// <summary>
+	/// Runs on every frame the pointer rests on this object's collider.
+	/// </summary>
+	public virtual void OnMouseOver()
+	{
+		// Plays the head3 clip on this object's own Animation component.
+		animation.Play("head3");
+	}
+		public virtual void Main () {}
+}

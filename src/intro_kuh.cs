@@ -1,0 +1,20 @@
+using UnityEngine;
+
+[System.Serializable]
+public class intro_kuh : MonoBehaviour
+{
+	public GameObject mauszeiger;
+
+	public intro_kuh() {}
+
+
+	/// <summary>
+	/// Every click stops kuhanim and hides mauszeiger, with no guard.
+	/// </summary>
+	public virtual void OnMouseDown ()
+	{
+		animation.Stop("kuhanim");
+		mauszeiger.renderer.enabled = false;
+	}
+		public virtual void Main () {}
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+
+[System.Serializable]
+public class koerper1 : MonoBehaviour
+{
+	public koerper1() {}
+
+	public virtual void Start () 
+	{
+	}
+	
+	public virtual void Update () 
+	{
+	}
+			
+
+	/// <summary>
+	/// Runs on every frame the pointer rests on this object's collider.
+	/// </summary>
+	public virtual void OnMouseOver ()
+	{
+		// Plays the koerper clip on this object's own Animation component.
+		animation.Play("koerper");
+	}
+		public virtual void Main () {}
+}

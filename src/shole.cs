@@ -1,0 +1,28 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class shole : MonoBehaviour
+{
+	public GameObject shole_locked;
+	public GameObject schluessel;
+
+
+	public shole() {}
+
+				
+	public virtual System.Collections.IEnumerator  OnTriggerEnter (Collider collisionInfo)
+	{
+		// Only an object named exactly schluessel unlocks. The hole swaps to its locked look, then
+		// the next scene loads after 0.5 s.
+		if (collisionInfo.gameObject.name== "schluessel")  
+		 	{
+			renderer.enabled = false;
+			shole_locked.renderer.enabled = true;
+			schluessel.renderer.enabled = false;
+			yield return new WaitForSeconds(.5f);
+			Application.LoadLevel("");
+			}
+	}
+		public virtual void Main () {}
+}

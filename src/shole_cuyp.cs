@@ -1,0 +1,29 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class shole_cuyp : MonoBehaviour
+{
+	public GameObject shole_locked;
+	public GameObject schluessel;
+
+
+	public shole_cuyp() {}
+
+				
+	public virtual System.Collections.IEnumerator  OnTriggerEnter (Collider collisionInfo)
+	{
+		// Only an object named exactly schluessel unlocks. The hole swaps to its locked look and
+		// hides the key.
+		if (collisionInfo.gameObject.name== "schluessel")  
+		 	{
+			renderer.enabled = false;
+			shole_locked.renderer.enabled = true;
+			schluessel.renderer.enabled = false;
+			yield return new WaitForSeconds(.5f);
+			// The half-second wait shows the locked hole before Bild_boucher loads.
+			Application.LoadLevel("Bild_boucher");
+			}
+	}
+		public virtual void Main () {}
+}

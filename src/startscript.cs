@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class startscript : MonoBehaviour 
+{
+	
+	
+	void Start()
+	{
+	
+	}
+	
+	void Update()
+	{
+	
+	}
+}
