@@ -18,8 +18,9 @@ public class handC : MonoBehaviour
 
 	public virtual void OnTriggerEnter (Collider collisionInfo)
 	{
-		 // Only an object named exactly CubeminiB starts the s1 clip on schluessel.
-		 if (collisionInfo.gameObject.name== "CubeminiB")  
+		 // Only an object named exactly CubeminiB starts the s1 clip on schluessel, and only once:
+		 // trigger messages still reach this script when it is disabled.
+		 if (collisionInfo.gameObject.name== "CubeminiB" && enabled)  
 		 	
 			{ 
 				schluessel.animation.Play("s1");

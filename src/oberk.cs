@@ -4,6 +4,7 @@ using System.Collections;
 [System.Serializable]
 public class oberk : MonoBehaviour
 {
+	bool touched;
 
 	public oberk() {}
 
@@ -18,11 +19,13 @@ public class oberk : MonoBehaviour
 			
 
 	/// <summary>
-	/// Each frame under the pointer starts a new coroutine that switches to a looping oberkB after
-	/// two seconds.
+	/// The first frame under the pointer plays oberk, which switches to a looping oberkB after two
+	/// seconds; touched keeps later frames from playing oberk over the loop.
 	/// </summary>
 	public virtual System.Collections.IEnumerator  OnMouseOver ()
 	{
+		if (touched) yield break;
+		touched = true;
 		animation.Play("oberk");
 		yield return new WaitForSeconds(2);
 		animation.Play("oberkB");

@@ -14,7 +14,7 @@ public class shole_dou : MonoBehaviour
 			shole_locked.renderer.enabled = true;
 			schluessel.renderer.enabled = false;
 			yield return new WaitForSeconds(0.5f);
-			Application.LoadLevel("Bild_giordano");
+			Application.LoadLevel("Bild_francken");
 		}
 	} 
 }

@@ -9,11 +9,14 @@ public class textureanimation : MonoBehaviour {
 
 	void Update () {
 		renderer.material.mainTexture = mainTextures[curFrame];
-		StartCoroutine(ChangeFrame());
+		if (play == true) StartCoroutine(ChangeFrame());
 	}
 
 	IEnumerator ChangeFrame () {
 		if (play == true) {
+			play = false;
+			yield return new WaitForSeconds (frameTime);
+			play = true;
 			curFrame ++;
 			if (curFrame == 8) {
 				play = false;

@@ -67,6 +67,8 @@ public class JobTests
 		Assert.Equal("", Application.loadedLevelName);
 		Act("wait:0.02");
 		Assert.Equal("Bild_boucher", Application.loadedLevelName);
+		Play("shole_dou", "enter:schluessel", "wait:0.5");
+		Assert.Equal("Bild_francken", Application.loadedLevelName);
 	}
 
 	[Fact]
@@ -90,6 +92,8 @@ public class JobTests
 		Act("wait:2");
 		Assert.True(Plays("oberk", "oberkB"));
 		Assert.Equal(WrapMode.Loop, Find("oberk").animation["oberkB"].wrapMode);
+		Act("over");
+		Assert.True(Plays("oberk", "oberkB"));
 	}
 
 	[Fact]
@@ -314,16 +318,18 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Flipbook_steps_each_frame_rests_on_frame_8_and_starts_again()
+	public void Flipbook_steps_each_frameTime_rests_on_frame_8_and_starts_again()
 	{
-		Play("textureanimation");
+		Play("textureanimation", "wait:0.26");
 		var material = Find("textureanimation").renderer.material;
 		Assert.Equal("frame0", material.mainTexture.name);
-		Act("wait:0.14");
-		Assert.Equal("frame7", material.mainTexture.name);
+		Act("wait:0.02");
+		Assert.Equal("frame1", material.mainTexture.name);
+		Act("wait:1.96");
+		Assert.Equal("frame8", material.mainTexture.name);
 		Act("wait:3.98");
 		Assert.Equal("frame8", material.mainTexture.name);
-		Act("wait:0.04");
+		Act("wait:0.02");
 		Assert.Equal("frame0", material.mainTexture.name);
 	}
 
