@@ -13,10 +13,9 @@ public class schluessel_rubens : MonoBehaviour
 	
 	public virtual void Update () 
 	{
-	var k = true;
 	// Starts a coroutine every frame while aufgesetzt is true. touched, set before the first
 	// yield, makes later runs do nothing.
-	if (krone.aufgesetzt== k) StartCoroutine(Schluesselweglegen());
+	if (krone.aufgesetzt) StartCoroutine(Schluesselweglegen());
 	
 	}
 			
