@@ -4,8 +4,6 @@ using UnityEngine;
 public class arm_li : MonoBehaviour
 {
 
-	public arm_li() {}
-
 	public virtual void Start () 
 	{
 	
@@ -25,5 +23,4 @@ public class arm_li : MonoBehaviour
 		// Plays the arm_li2 clip on this object's own Animation component.
 		animation.Play("arm_li2");
 	}
-		public virtual void Main () {}
 }

@@ -4,8 +4,6 @@ using UnityEngine;
 public class arm_re : MonoBehaviour
 {
 
-	public arm_re() {}
-
 	public virtual void Start () 
 	{	
 	}
@@ -24,5 +22,4 @@ public class arm_re : MonoBehaviour
 		// Plays the arm_re2 clip on this object's own Animation component.
 		animation.Play("arm_re2");
 	}
-		public virtual void Main () {}
 }

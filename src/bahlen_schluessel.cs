@@ -5,8 +5,6 @@ public class bahlen_schluessel : MonoBehaviour
 {
 	public GameObject box;
 	
-	public bahlen_schluessel() {}
-
 	
 				
 	/// <summary>
@@ -16,5 +14,4 @@ public class bahlen_schluessel : MonoBehaviour
 	{
 		box.collider.isTrigger = true;
 	}
-		public virtual void Main () {}
 }

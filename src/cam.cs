@@ -5,8 +5,6 @@ public class cam : MonoBehaviour
 {
 	public GameObject cj ;
 
-	public cam() {}
-
 	
 				
 	/// <summary>
@@ -16,5 +14,4 @@ public class cam : MonoBehaviour
 	{
 		cj.animation.Play("camanim");
 	}
-		public virtual void Main () {}
 }

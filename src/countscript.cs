@@ -14,8 +14,6 @@ public class countscript : MonoBehaviour
 	int countflowers;
 	bool counted ;
 
-	public countscript() {}
-
 	public virtual void Start () 
 	{
 		countflowers = 0;
@@ -62,5 +60,4 @@ public class countscript : MonoBehaviour
 			shole.animation.Play("shole_vignion");
 		}
 	}
-		public virtual void Main () {}
 }

@@ -6,8 +6,6 @@ public class countscriptBtest : MonoBehaviour
 	public GameObject hand;
 	int countflowers;
 
-	public countscriptBtest() {}
-
 	public virtual void Start () 
 	{
 	}
@@ -32,5 +30,4 @@ public class countscriptBtest : MonoBehaviour
 		hand.animation.Play("handup");
 		Debug.Log("handup");
 	}
-		public virtual void Main () {}
 }

@@ -4,8 +4,6 @@ using UnityEngine;
 public class eye_li : MonoBehaviour
 {
 
-	public eye_li() {}
-
 	public virtual void Start () 
 	{
 	
@@ -21,5 +19,4 @@ public class eye_li : MonoBehaviour
 	{
 		animation.Play("eye_li");
 	}
-		public virtual void Main () {}
 }

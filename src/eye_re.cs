@@ -4,8 +4,6 @@ using UnityEngine;
 public class eye_re : MonoBehaviour
 {
 
-	public eye_re() {}
-
 	public virtual void Start () 
 	{
 	
@@ -21,5 +19,4 @@ public class eye_re : MonoBehaviour
 	{
 		animation.Play("eye_re");
 	}
-		public virtual void Main () {}
 }

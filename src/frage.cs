@@ -8,8 +8,6 @@ public class frage : MonoBehaviour
 	public GameObject frageanimcube ;
 	bool c_active;
 
-	public frage() {}
-
 				
 	public virtual System.Collections.IEnumerator  OnMouseUp ()
 	{
@@ -25,5 +23,4 @@ public class frage : MonoBehaviour
 		renderer.enabled = true;	
 		}
 	}
-		public virtual void Main () {}
 }

@@ -6,8 +6,6 @@ public class fragezeichen_intro : MonoBehaviour
 {
 	public GameObject pfeil ;
 
-	public fragezeichen_intro() {}
-	
 				
 	/// <summary>
 	/// Shows pfeil for one second, and each click starts its own hide timer.
@@ -19,5 +17,4 @@ public class fragezeichen_intro : MonoBehaviour
 		yield return new WaitForSeconds(1);
 		pfeil.renderer.enabled = false;
 	}
-		public virtual void Main () {}
 }

@@ -4,8 +4,6 @@ using UnityEngine;
 public class fuss2 : MonoBehaviour
 {
 
-	public fuss2() {}
-
 
 	public virtual void Start () 
 	{
@@ -27,5 +25,4 @@ public class fuss2 : MonoBehaviour
 		// Plays the fuss2 clip on this object's own Animation component.
 		animation.Play("fuss2");
 	}
-		public virtual void Main () {}
 }

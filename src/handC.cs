@@ -5,8 +5,6 @@ public class handC : MonoBehaviour
 {
 	public GameObject schluessel;
 
-	public handC() {}
-
 	public virtual void Start () 
 	{
 	}
@@ -27,5 +25,4 @@ public class handC : MonoBehaviour
 				this.enabled =false;
 			}
 	}
-		public virtual void Main () {}
 }

@@ -3,8 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class headscript : MonoBehaviour
 {
-	public headscript() {}
-
 
 	public virtual void Start () 
 	{
@@ -26,5 +24,4 @@ public class headscript : MonoBehaviour
 		// Plays the head3 clip on this object's own Animation component.
 		animation.Play("head3");
 	}
-		public virtual void Main () {}
 }

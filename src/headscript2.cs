@@ -4,7 +4,6 @@ using UnityEngine;
 public class headscript2 : MonoBehaviour
 {
 	public GameObject kopf1;
-	public headscript2() {}
 
 	public virtual void Start () 
 	{
@@ -26,5 +25,4 @@ public class headscript2 : MonoBehaviour
 		// Plays head5 here, and kopf1 is never used by this method.
 		animation.Play("head5");
 	}
-		public virtual void Main () {}
 }

@@ -9,8 +9,6 @@ public class intro : MonoBehaviour
 	public GameObject shole;
 	public GameObject pfeil;
 
-	public intro() {}
-
 	public virtual System.Collections.IEnumerator  OnMouseDown ()
 	{
 		// touched is set before the wait, so clicks during the one-second pause do nothing.
@@ -25,5 +23,4 @@ public class intro : MonoBehaviour
 	}
 
 	}
-		public virtual void Main () {}
 }

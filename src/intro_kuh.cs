@@ -5,8 +5,6 @@ public class intro_kuh : MonoBehaviour
 {
 	public GameObject mauszeiger;
 
-	public intro_kuh() {}
-
 
 	/// <summary>
 	/// Every click stops kuhanim and hides mauszeiger, with no guard.
@@ -16,5 +14,4 @@ public class intro_kuh : MonoBehaviour
 		animation.Stop("kuhanim");
 		mauszeiger.renderer.enabled = false;
 	}
-		public virtual void Main () {}
 }

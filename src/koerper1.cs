@@ -3,8 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class koerper1 : MonoBehaviour
 {
-	public koerper1() {}
-
 	public virtual void Start () 
 	{
 	}
@@ -22,5 +20,4 @@ public class koerper1 : MonoBehaviour
 		// Plays the koerper clip on this object's own Animation component.
 		animation.Play("koerper");
 	}
-		public virtual void Main () {}
 }

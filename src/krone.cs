@@ -6,12 +6,9 @@ public class krone : MonoBehaviour
 	[System.NonSerialized]
 	public static bool aufgesetzt;
 
-	public krone() {}
-
 	public virtual void OnTriggerEnter (Collider collisionInfo)
 	{
 		if (collisionInfo.gameObject.name== "kopf2")  {aufgesetzt = true;}
 			
 	}
-		public virtual void Main () {}
 }

@@ -6,8 +6,6 @@ public class music : MonoBehaviour
 	private AudioSource SoundSource;
 	public AudioClip SoundClip;
 
-	public music() {}
-
 	public virtual void Awake () 
 	{
 		// Keeps this object, and the music, alive across scene loads.
@@ -28,5 +26,4 @@ public class music : MonoBehaviour
 			if (Application.loadedLevelName == "ende") audio.Stop();
 			
 	}
-		public virtual void Main () {}
 }

@@ -6,8 +6,6 @@ public class oberk : MonoBehaviour
 {
 	bool touched;
 
-	public oberk() {}
-
 	public virtual void Start () 
 	{	
 	}
@@ -32,5 +30,4 @@ public class oberk : MonoBehaviour
 		animation["oberkB"].wrapMode = WrapMode.Loop;
 		
 	}
-		public virtual void Main () {}
 }

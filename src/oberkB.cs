@@ -4,8 +4,6 @@ using UnityEngine;
 public class oberkB : MonoBehaviour
 {
 
-	public oberkB() {}
-
 	public virtual void Start () 
 	{
 	// Starts oberkB looping at scene start, without any pointer input.
@@ -17,6 +15,4 @@ public class oberkB : MonoBehaviour
 	{
 	
 	}
-
-		public virtual void Main () {}
 }

@@ -5,8 +5,6 @@ public class schluessel : MonoBehaviour
 {
 	public GameObject kopf1;
 
-	public schluessel() {}
-
 	public virtual void Start () 
 	{
 	
@@ -30,5 +28,4 @@ public class schluessel : MonoBehaviour
 		// Once handup is true, leaving no longer hides kopf1, so it stays as Handup left it.
 		if (!countscript.handup) kopf1.renderer.enabled = false;
 	}
-		public virtual void Main () {}
 }

@@ -6,7 +6,6 @@ public class schluessel_BM : MonoBehaviour
 {
 	public GameObject mund;
 	public GameObject shole;
-	public schluessel_BM() {}
 	
 				
 	public virtual System.Collections.IEnumerator  OnTriggerEnter (Collider collisionInfo)
@@ -29,5 +28,4 @@ public class schluessel_BM : MonoBehaviour
 		Debug.Log("ssssss");
 		}
 	}
-		public virtual void Main () {}
 }

@@ -8,8 +8,6 @@ public class schluessel_rubens : MonoBehaviour
 	public GameObject shole;
 	bool touched;
 
-	public schluessel_rubens() {}
-
 	
 	public virtual void Update () 
 	{
@@ -32,5 +30,4 @@ public class schluessel_rubens : MonoBehaviour
 	shole.animation.Play("shole3");
 	}
 	}
-		public virtual void Main () {}
 }

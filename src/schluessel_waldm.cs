@@ -9,8 +9,6 @@ public class schluessel_waldm : MonoBehaviour
 	bool touched;
 	public GameObject bild_blur;
 
-	public schluessel_waldm() {}
-
 				
 	public virtual System.Collections.IEnumerator  OnMouseDown ()
 	{
@@ -29,5 +27,4 @@ public class schluessel_waldm : MonoBehaviour
 	}
 
 	}
-		public virtual void Main () {}
 }

@@ -7,8 +7,6 @@ public class schluesselloch : MonoBehaviour
 	bool touched;
 	public GameObject shole;
 
-	public schluesselloch() {}
-
 				
 	public virtual System.Collections.IEnumerator  OnMouseDown ()
 	{
@@ -20,5 +18,4 @@ public class schluesselloch : MonoBehaviour
 	shole.animation.Play("shole");
 	}
 	}
-		public virtual void Main () {}
 }

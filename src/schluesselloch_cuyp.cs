@@ -7,8 +7,6 @@ public class schluesselloch_cuyp : MonoBehaviour
 	bool touched;
 	public GameObject shole;
 
-	public schluesselloch_cuyp() {}
-
 				
 	public virtual System.Collections.IEnumerator  OnMouseDown ()
 	{
@@ -20,5 +18,4 @@ public class schluesselloch_cuyp : MonoBehaviour
 	shole.animation.Play("shole");
 	}
 	}
-		public virtual void Main () {}
 }

@@ -7,8 +7,6 @@ public class schluesselloch_francken : MonoBehaviour
 	public GameObject shole;
 	bool touched;
 
-	public schluesselloch_francken() {}
-
 				
 	public virtual System.Collections.IEnumerator  OnMouseDown ()
 	{
@@ -21,5 +19,4 @@ public class schluesselloch_francken : MonoBehaviour
 	shole.animation.Play("shole_francken");
 	}
 	}
-		public virtual void Main () {}
 }

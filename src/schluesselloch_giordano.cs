@@ -7,8 +7,6 @@ public class schluesselloch_giordano : MonoBehaviour
 	public GameObject shole;
 	bool touched;
 
-	public schluesselloch_giordano() {}
-
 				
 	public virtual System.Collections.IEnumerator  OnMouseDown ()
 	{
@@ -21,5 +19,4 @@ public class schluesselloch_giordano : MonoBehaviour
 	shole.animation.Play("shole_giordano");
 	}
 	}
-		public virtual void Main () {}
 }

@@ -8,8 +8,6 @@ public class schluesselloch_intro : MonoBehaviour
 	public GameObject shole;
 	public GameObject fragezeichen;
 
-	public schluesselloch_intro() {}
-
 				
 	public virtual System.Collections.IEnumerator  OnMouseDown ()
 	{
@@ -23,5 +21,4 @@ public class schluesselloch_intro : MonoBehaviour
 	shole.animation.Play("shole_intro");
 	}
 	}
-		public virtual void Main () {}
 }

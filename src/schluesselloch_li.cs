@@ -7,8 +7,6 @@ public class schluesselloch_li : MonoBehaviour
 	public GameObject shole;
 	bool touched;
 
-	public schluesselloch_li() {}
-
 				
 	public virtual System.Collections.IEnumerator  OnMouseDown ()
 	{
@@ -20,5 +18,4 @@ public class schluesselloch_li : MonoBehaviour
 	shole.animation.Play("shole2");
 	}
 	}
-		public virtual void Main () {}
 }

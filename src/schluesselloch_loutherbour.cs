@@ -7,8 +7,6 @@ public class schluesselloch_loutherbour : MonoBehaviour
 	public GameObject shole;
 	bool touched;
 
-	public schluesselloch_loutherbour() {}
-
 				
 	public virtual System.Collections.IEnumerator  OnMouseDown ()
 	{
@@ -21,5 +19,4 @@ public class schluesselloch_loutherbour : MonoBehaviour
 	shole.animation.Play("shole_loutherbour");
 	}
 	}
-		public virtual void Main () {}
 }

@@ -7,8 +7,6 @@ public class schluesselloch_re : MonoBehaviour
 	public GameObject shole;
 	bool touched;
 
-	public schluesselloch_re() {}
-
 				
 	public virtual System.Collections.IEnumerator  OnMouseDown ()
 	{
@@ -21,5 +19,4 @@ public class schluesselloch_re : MonoBehaviour
 	shole.animation.Play("shole3");
 	}
 	}
-		public virtual void Main () {}
 }

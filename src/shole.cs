@@ -8,8 +8,6 @@ public class shole : MonoBehaviour
 	public GameObject schluessel;
 
 
-	public shole() {}
-
 				
 	public virtual System.Collections.IEnumerator  OnTriggerEnter (Collider collisionInfo)
 	{
@@ -24,5 +22,4 @@ public class shole : MonoBehaviour
 			Application.LoadLevel("");
 			}
 	}
-		public virtual void Main () {}
 }

@@ -7,8 +7,6 @@ public class shole_bahlen : MonoBehaviour
 	public GameObject schluessel;
 
 
-	public shole_bahlen() {}
-
 				
 	public virtual System.Collections.IEnumerator  OnTriggerEnter (Collider collisionInfo)
 	{
@@ -24,5 +22,4 @@ public class shole_bahlen : MonoBehaviour
 			Application.LoadLevel("ende");
 			}
 	}
-		public virtual void Main () {}
 }

@@ -8,8 +8,6 @@ public class shole_boucher : MonoBehaviour
 	public GameObject schluessel;
 
 
-	public shole_boucher() {}
-
 				
 	public virtual System.Collections.IEnumerator  OnTriggerEnter (Collider collisionInfo)
 	{
@@ -25,5 +23,4 @@ public class shole_boucher : MonoBehaviour
 			Application.LoadLevel("Bild_Dou");
 			}
 	}
-		public virtual void Main () {}
 }

@@ -8,8 +8,6 @@ public class shole_cuyp : MonoBehaviour
 	public GameObject schluessel;
 
 
-	public shole_cuyp() {}
-
 				
 	public virtual System.Collections.IEnumerator  OnTriggerEnter (Collider collisionInfo)
 	{
@@ -25,5 +23,4 @@ public class shole_cuyp : MonoBehaviour
 			Application.LoadLevel("Bild_boucher");
 			}
 	}
-		public virtual void Main () {}
 }
